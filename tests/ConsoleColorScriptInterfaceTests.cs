@@ -30,7 +30,7 @@ namespace Rockabilly.Common.ConsoleColorSystem.CosoleColorScriptInterface.Tests
         [Fact]
         public void WordRules()
         {
-            // No matching word gives DARKGREY on BLACK.
+            // No matching word gives DARKGREY on BLACK, even after other colours were set.
             Run("WHITE", "BACKGROUND", "TEAL");
             Assert.Equal((ConsoleColor.DarkGray, ConsoleColor.Black), Run("NONSENSE"));
             // Words are case-insensitive.
