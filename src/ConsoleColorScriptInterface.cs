@@ -27,7 +27,7 @@ namespace Rockabilly.Common.ConsoleColorSystem.CosoleColorScriptInterface
                         Count += 1;
                         if (Count >= args.Length)
                         {
-                            // This leaves only the inner part; with Count at args.Length the loop
+                            // This leaves the outer switch; with Count at args.Length the loop
                             // then ends, so a trailing keyword with no colour changes nothing.
                             break;
                         }
